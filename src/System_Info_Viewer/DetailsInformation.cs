@@ -183,7 +183,7 @@ namespace System_Info_Viewer
             DiskInfo.Items[1].SubItems[1].Text = dt.ToString(formatString) + this.diskUint;
 			DiskInfo.Items[2].SubItems[1].Text = du.ToString(string.Format("F{0}", Settings.Default.DecimalPoint)) + "%";
 			CPUInfo.Items[4].SubItems[1].Text = cu.ToString(string.Format("F{0}", Settings.Default.DecimalPoint)) + "%";
-            if (((MainForm)this.Owner).dai.powerInfo.BatteryChargeStatus != BatteryChargeStatus.NoSystemBattery)
+            if (((MainForm)this.Owner).batteryExists)
             {
                 switch (((MainForm)this.Owner).dai.powerInfo.PowerLineStatus)
                 {

@@ -16,8 +16,8 @@ namespace System_Info_Viewer
 
         /// <summary>戻り値</summary>
         private bool result;
-        /// <summary>ドライブ情報(C:に固定)</summary>
-        private DriveInfo driveInfo = new DriveInfo("C");
+        /// <summary>ドライブ情報(Windowsのあるドライブ、Windowsフォルダーがない環境ではルート"/")</summary>
+        private DriveInfo driveInfo;
         /// <summary>コンピューター情報</summary>
         private Computer pcInfo = new Computer();
         /// <summary>電源情報</summary>
@@ -441,9 +441,9 @@ namespace System_Info_Viewer
         public DisplayAcquiredInfo()
         {
             // Only the drive letter of the Windows folder's root is kept, for example "C" from
-            // "C:\".
-            String winDir = Directory.GetDirectoryRoot(Environment.GetFolderPath(Environment.SpecialFolder.Windows)).Substring(0, 1);
-            var v = new DriveInfo(winDir);
+            // "C:\". Without a Windows folder (Mono on Linux) the root "/" stands in.
+            String winDir = Environment.GetFolderPath(Environment.SpecialFolder.Windows);
+            this.driveInfo = new DriveInfo(winDir == String.Empty ? "/" : Directory.GetDirectoryRoot(winDir).Substring(0, 1));
             this.CPURateCounter = new PerformanceCounter()
             {
                 CategoryName = "Processor",

@@ -223,7 +223,6 @@ namespace System_Info_Viewer
             // 
             // OK
             // 
-            OK.DialogResult = DialogResult.OK;
             OK.Location = new Point(172, 185);
             OK.Name = "OK";
             OK.Size = new Size(114, 26);
@@ -525,8 +524,8 @@ namespace System_Info_Viewer
             {
                 MessageBox.Show("実行ファイルのパスを入力してください。", Global.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 ExecuteFilePath.Focus();
-                // OK has DialogResult.OK, so without this the empty-path check would still close
-                // the dialog.
+                // OK closes the dialog only after a successful start, where it sets
+                // DialogResult.OK itself, so the dialog stays open here.
                 DialogResult = DialogResult.None;
                 return;
             }
@@ -584,6 +583,10 @@ namespace System_Info_Viewer
                 ListFileItemAdd(file1, ExecuteFilePath);
                 ListFileItemAdd(file2, CommandLine);
                 ListFileItemAdd(file3, CurrentDirectory);
+
+                // The OK button has no DialogResult of its own: under Mono a dialog whose button set
+                // one closes after the click even when the handler sets None again.
+                DialogResult = DialogResult.OK;
             }
             else
             {

@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Text;
 using System.Net;
 using System.Xml.Linq;
@@ -11,9 +12,9 @@ using System.Xml.Linq;
 public class GetNetAppsInfo
 {
     /// <summary>
-    /// インターネットのXMLファイルのアドレス
+    /// インターネットのXMLファイルのアドレス(appSettings の InfoXmlUrl で変更できる)
     /// </summary>
-    private const string INFOXML_URL = "https://updates.example/software/data/software.xml";
+    private static readonly string INFOXML_URL = ConfigurationManager.AppSettings["InfoXmlUrl"] ?? "https://updates.example/software/data/software.xml";
     /// <summary>
     /// ソフトウェアのノード
     /// </summary>

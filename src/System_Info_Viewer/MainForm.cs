@@ -107,12 +107,14 @@ namespace System_Info_Viewer
         // 再起動
         private void Restart_Click(object sender, EventArgs e)
         {
+            TaskTrayIcon.Visible = false;
             Program.Reboot();
         }
 
         // 終了
         private void Quit_Click(object sender, EventArgs e)
         {
+            TaskTrayIcon.Visible = false;
             Application.Exit();
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Management;
@@ -79,6 +80,39 @@ namespace System_Info_Viewer.Tests
             var messages = TestHelpers.CloseMessageBoxes(() => TestHelpers.Invoke(details, "クリップボードにコピーToolStripMenuItem_Click", null, EventArgs.Empty));
             Assert.Equal(new[] { "選択された内容をクリップボードにコピーしました。" }, messages);
             Assert.Equal(Environment.MachineName, Clipboard.GetText());
+        }
+
+        [Fact]
+        public void SaveWritesSystemRowsToChosenFile()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".txt");
+            ListView system = TestHelpers.Field<ListView>(details, "SystemInfo");
+            List<string> messages;
+            // Answers Mono's save dialog: the file name box gets the path, then its Save button is pressed.
+            using (var timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
+                    if (dialog == null) return;
+                    timer.Stop();
+                    dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                    ((Button)dialog.AcceptButton).PerformClick();
+                };
+                timer.Start();
+                messages = TestHelpers.CloseMessageBoxes(() => TestHelpers.Invoke(details, "InfoData_Save_Click", TestHelpers.Field<Button>(details, "SystemInfoData_Save"), EventArgs.Empty));
+            }
+            try
+            {
+                Assert.Equal(new[] { "結果を" + path + "に保存しました。" }, messages);
+                string[] lines = File.ReadAllLines(path);
+                Assert.Equal(system.Items.Count, lines.Length);
+                Assert.Contains("OS：" + Value(system, "OS"), lines);
+            }
+            finally
+            {
+                File.Delete(path);
+            }
         }
 
         [Fact]

@@ -94,27 +94,27 @@ public class GetNetAppsInfo
         //WebClientオブジェクトを作成（スレッド間のStaメンバなどの不整合を防ぐため使用後破棄)
         using (WebClient client = new WebClient() { Encoding = Encoding.UTF8 })
         {
-            //XMLダウンロードしてXElementを取得
-            XElement xe = XDocument.Parse(client.DownloadString(INFOXML_URL)).Element(ELEMENT_SOFTWARE).Element(SoftwareName);
+            //XMLダウンロードしてXElementを取得(見つからないノードの情報は null、日付は既定の日付のままにする)
+            XElement xe = XDocument.Parse(client.DownloadString(INFOXML_URL)).Element(ELEMENT_SOFTWARE)?.Element(SoftwareName);
 
             //名称
-            Name = xe.Element(ELEMENT_NAME).Value;
+            Name = xe?.Element(ELEMENT_NAME)?.Value;
             //バージョン
-            Version = xe.Element(ELEMENT_VERSION).Value;
+            Version = xe?.Element(ELEMENT_VERSION)?.Value;
             //リリース日
             ReleaseData = StringToDate(
-                xe.Element(ELEMENT_RELEASE_DATE).Value,
+                xe?.Element(ELEMENT_RELEASE_DATE)?.Value,
                 new DateTime(1900, 1, 1)
             );
             //更新日
             UpdateData = StringToDate(
-                xe.Element(ELEMENT_UPDATE_DATE).Value,
+                xe?.Element(ELEMENT_UPDATE_DATE)?.Value,
                 new DateTime(1900, 1, 1)
             );
             //サポートサイトのURL
-            OfficialURL = xe.Element(ELEMENT_OFFICIAL_URL).Value;
+            OfficialURL = xe?.Element(ELEMENT_OFFICIAL_URL)?.Value;
             //VECTORのURL
-            VectorURL = xe.Element(ELEMENT_VECTOR_URL).Value;
+            VectorURL = xe?.Element(ELEMENT_VECTOR_URL)?.Value;
         }
     }
 

@@ -104,4 +104,12 @@ public class Kernel32 : WinAPI_Const
     /// <returns>関数が成功すると、0 以外の値を返します。</returns>
     [DllImport(kernel32)]
     public static extern uint SetPriorityClass(IntPtr hProcess, uint dwPriorityClass);
+
+    /// <summary>
+    /// 開いているオブジェクト ハンドルを閉じる
+    /// </summary>
+    /// <param name="hObject">閉じるハンドル</param>
+    /// <returns>関数が成功すると、0 以外の値を返します。</returns>
+    [DllImport(kernel32)]
+    public static extern uint CloseHandle(IntPtr hObject);
 }

@@ -133,9 +133,9 @@ public class Shell32 : WinAPI_Const
     /// </summary>
     /// <param name="pExecInfo">SHELLEXECUTEINFO構造体</param>
     /// <returns>成功した場合は true、失敗した場合は false。
-    /// 失敗の詳細は GetLastError 関数で取得できるエラー コードを参照してください。
+    /// 失敗の詳細は Marshal.GetLastWin32Error で取得できるエラー コードを参照してください。
     /// </returns>
-    [DllImport(shell32, SetLastError = false, CharSet = CharSet.Auto)]
+    [DllImport(shell32, SetLastError = true, CharSet = CharSet.Auto)]
     public static extern bool ShellExecuteEx(ref SHELLEXECUTEINFO pExecInfo);
     #endregion
 

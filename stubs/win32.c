@@ -1,9 +1,10 @@
 /*
  * 代替 (stand-in): Windows の kernel32.dll と shell32.dll のうち、プログラムが呼ぶ
- * ShellExecuteEx、SetPriorityClass、GetLastError、FatalAppExit だけを Linux で実際に行う。
+ * ShellExecuteEx、SetPriorityClass、CloseHandle、GetLastError、FatalAppExit だけを Linux で実際に行う。
  * Windows 以外でのビルド時に libshell32.so として出力フォルダーに作られる。Mono は
  * kernel32.dll を自身のプロセスに割り当てるので、LD_PRELOAD で読み込んでおくと両方の名前で見つかる。
- * 文字列は Mono から UTF-8 で渡される。
+ * 文字列は Mono から UTF-8 で渡される。SetLastError = true の呼び出しでは Mono が errno を
+ * Marshal.GetLastWin32Error の値として保存するので、失敗時は errno にも Win32 のエラーコードを入れる。
  */
 #define _GNU_SOURCE
 #include <errno.h>
@@ -108,7 +109,7 @@ int ShellExecuteEx(SHELLEXECUTEINFO *info)
     char *buffer;
 
     if (has_directory && (stat(info->lpDirectory, &st) != 0 || !S_ISDIR(st.st_mode))) {
-        last_error = ERROR_PATH_NOT_FOUND;
+        errno = last_error = ERROR_PATH_NOT_FOUND;
         return 0;
     }
     argv = calloc(strlen(parameters) / 2 + 3, sizeof(char *));
@@ -122,7 +123,7 @@ int ShellExecuteEx(SHELLEXECUTEINFO *info)
     free(argv);
     free(buffer);
     if (err != 0) {
-        last_error = win32_error(err);
+        errno = last_error = win32_error(err);
         return 0;
     }
     if (info->fMask & SEE_MASK_NOCLOSEPROCESS)
@@ -149,6 +150,16 @@ int SetPriorityClass(void *hProcess, uint32_t dwPriorityClass)
     }
     if (setpriority(PRIO_PROCESS, (id_t)(intptr_t)hProcess, nice_value) != 0) {
         last_error = win32_error(errno);
+        return 0;
+    }
+    return 1;
+}
+
+/* プロセスのハンドルはプロセス ID なので、閉じて解放するものはない */
+int CloseHandle(void *hObject)
+{
+    if (hObject == NULL) {
+        last_error = ERROR_INVALID_HANDLE;
         return 0;
     }
     return 1;

@@ -89,14 +89,14 @@ namespace System_Info_Viewer
             // The handler is shared by both save buttons, so the list to save is chosen by the
             // sender's Tag, not by the selected tab.
             int tabIndex = int.Parse(((Button)sender).Tag.ToString());
-            // DateTime.Now is read six times. If the clock passes a second, minute or day boundary
-            // between the reads, the parts can come from different instants.
-            int year = DateTime.Now.Year;
-            int month = DateTime.Now.Month;
-            int day = DateTime.Now.Day;
-            int hour = DateTime.Now.Hour;
-            int minute = DateTime.Now.Minute;
-            int second = DateTime.Now.Second;
+            // DateTime.Now is read once, so all parts come from the same instant.
+            DateTime now = DateTime.Now;
+            int year = now.Year;
+            int month = now.Month;
+            int day = now.Day;
+            int hour = now.Hour;
+            int minute = now.Minute;
+            int second = now.Second;
             SaveFileDialog fileDialog = new SaveFileDialog()
             {
                 Filter = "テキストファイル (*.txt)|*.txt",

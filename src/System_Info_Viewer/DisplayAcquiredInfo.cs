@@ -44,6 +44,8 @@ namespace System_Info_Viewer
         private String ShowMemoryCapacityUnit;
         /// <summary>OSのbit数表示</summary>
         private String bit;
+        /// <summary>しきい値で太字にする時のフォント(一度だけ作って使い回す)</summary>
+        private Font boldFont;
 
         /// <summary>メモリ空き容量</summary>
         public UInt64 memoryFreeCapacity;
@@ -509,12 +511,12 @@ namespace System_Info_Viewer
                 }
 
                 // Font is re-evaluated on every pass, tracking the entry most recently matched;
-                // bold is added to the current font, not to UI_Font.
+                // the bold font is made once from the current font and kept for later passes.
                 if (changed)
                 {
                     if (list[index].IsBold)
                     {
-                        label.Font = new Font(label.Font, label.Font.Style | FontStyle.Bold);
+                        label.Font = this.boldFont ?? (this.boldFont = new Font(label.Font, label.Font.Style | FontStyle.Bold));
                     }
                     else
                     {

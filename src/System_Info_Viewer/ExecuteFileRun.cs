@@ -434,6 +434,7 @@ namespace System_Info_Viewer
                         break;
                 }
             }
+            f.Dispose();
         }
 
         // 引数の[表示]ボタンがクリックされた
@@ -463,8 +464,8 @@ namespace System_Info_Viewer
                 foreach (var i in f.FileNames)
                 {
                     // Each path is followed by a space so that the next insertion is separated.
-                    // Paths with spaces are not quoted.
-                    CommandLine.Text += i + " ";
+                    // Paths with spaces are quoted so that they stay one argument.
+                    CommandLine.Text += (i.Contains(" ") ? "\"" + i + "\"" : i) + " ";
                 }
             }
         }
@@ -473,7 +474,7 @@ namespace System_Info_Viewer
         private void ディレクトリパスの挿入ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             FolderBrowserDialog fb = new FolderBrowserDialog { Description = "ディレクトリパスの挿入", };
-            if (fb.ShowDialog() == DialogResult.OK) { CommandLine.Text += fb.SelectedPath + " "; }
+            if (fb.ShowDialog() == DialogResult.OK) { CommandLine.Text += (fb.SelectedPath.Contains(" ") ? "\"" + fb.SelectedPath + "\"" : fb.SelectedPath) + " "; }
         }
 
         // 引数へ挿入した文章を全てのクリアする
@@ -577,6 +578,8 @@ namespace System_Info_Viewer
                 // example when the file opened in a process that was already running, the call has
                 // no process to act on.
                 Kernel32.SetPriorityClass(hProc, priClass);
+                // プロセスハンドルはこれ以上使わないので閉じる
+                Kernel32.CloseHandle(hProc);
 
                 // History is written only after a successful start, so failed or cancelled runs
                 // are not remembered.
@@ -590,9 +593,9 @@ namespace System_Info_Viewer
             }
             else
             {
-                // GetLastError is read right after ShellExecuteEx so that no other call overwrites
-                // the code in between.
-                switch (Kernel32.GetLastError())
+                // The runtime keeps the error code of ShellExecuteEx (SetLastError), so no other call
+                // overwrites it before it is read here.
+                switch ((uint)Marshal.GetLastWin32Error())
                 {
                     case Kernel32.ERROR_FILE_NOT_FOUND:
                     case Kernel32.ERROR_PATH_NOT_FOUND:

@@ -8,7 +8,7 @@ namespace System_Info_Viewer
 	{
 		[Browsable(true), DefaultValue(true),
 		Description("Even if the position of the selected item is changed based on the Name of the Item, it is automatically selected again.")]
-		public bool SelectedItemKeep { get; set; }
+		public bool SelectedItemKeep { get; set; } = true;
 
 
 		public InfoViewer()
@@ -35,9 +35,8 @@ namespace System_Info_Viewer
 
 		public void SelectWithSearchItemName(string itemName, bool itemNotFoundHideSelect = false)
 		{
-			// FindItemWithText matches by prefix, so "Disk" can select "Disk 2" if that item comes
-			// first.
-			var item = FindItemWithText(itemName);
+			// The text must match whole, not as a prefix, so "Disk" never selects "Disk 2".
+			var item = Items.Count == 0 ? null : FindItemWithText(itemName, true, 0, false);
 
 			int newindex = 0;
 			if (item == null)

@@ -96,6 +96,11 @@ namespace System_Info_Viewer
                 return;
             }
             netAppsInfo.GetSoftwareInfo();
+            if (netAppsInfo.Version == null)
+            {
+                MessageBox.Show("更新情報にこのソフトウェアの情報がありません。", Global.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
             String newer = new Version(netAppsInfo.Version) > new Version(Application.ProductVersion)
                 ? "新しいバージョンがあります。" : "お使いのバージョンは最新です。";
             MessageBox.Show(String.Format("名称: {0}\r\nバージョン: {1} (現在: {2})\r\nリリース日: {3:yyyy/MM/dd}\r\n更新日: {4:yyyy/MM/dd}\r\nサポートサイト: {5}\r\nVector: {6}\r\n\r\n{7}",

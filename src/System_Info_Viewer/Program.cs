@@ -55,6 +55,7 @@ namespace System_Info_Viewer
                 if (isReboot)
                 {
                     // Reboot関数から呼ばれたら再起動
+                    mutex.ReleaseMutex();
                     Process.Start(Application.ExecutablePath);
                 }
             }

@@ -55,7 +55,7 @@ namespace System_Info_Viewer.Tests
         }
 
         [Fact]
-        public void OKReportsEmptyOrMissingPathAndStaysOpen()
+        public void OKReportsEmptyMissingOrDeniedPathAndStaysOpen()
         {
             Assert.Equal(new[] { "実行ファイルのパスを入力してください。" }, ClickOK());
             Assert.Equal(DialogResult.None, dialog.DialogResult);
@@ -64,6 +64,11 @@ namespace System_Info_Viewer.Tests
             dialog.ExecuteFilePath.Text = missing;
             Assert.Equal(new[] { missing + "が見つかりません。" }, ClickOK());
             Assert.Equal(DialogResult.None, dialog.DialogResult);
+
+            string notExecutable = Path.Combine(folder, "plain.txt");
+            File.WriteAllText(notExecutable, "");
+            dialog.ExecuteFilePath.Text = notExecutable;
+            Assert.Equal(new[] { notExecutable + "へのアクセスが拒否されました。" }, ClickOK());
             Assert.False(File.Exists(ExecuteFileRun.file1));
         }
 

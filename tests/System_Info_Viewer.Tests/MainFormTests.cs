@@ -81,19 +81,27 @@ namespace System_Info_Viewer.Tests
         {
             using (var viewer = new InfoViewer())
             {
+                viewer.CreateControl();
                 viewer.Items.Add("CPU");
                 viewer.Items.Add("Disk 2");
+                viewer.Items.Add("Disk");
                 viewer.SelectWithSearchItemName("Disk");
-                Assert.True(viewer.Items[1].Selected);
+                Assert.True(viewer.Items[2].Selected);
+
+                // SelectedItemKeep is on unless the designer turns it off: a selection moves to the
+                // first item of that name.
+                viewer.Items.Add("CPU");
+                viewer.Items[3].Selected = true;
+                Assert.True(viewer.Items[0].Selected);
 
                 Assert.Throws<IndexOutOfRangeException>(() => viewer.SelectWithSearchItemName("Memory"));
-                Assert.True(viewer.Items[1].Selected);
+                Assert.True(viewer.Items[0].Selected);
                 viewer.SelectWithSearchItemName("Memory", true);
-                Assert.False(viewer.Items[0].Selected || viewer.Items[1].Selected);
+                Assert.Empty(viewer.SelectedItems);
 
-                viewer.ChangeItemCount(4, 2);
-                Assert.Equal(4, viewer.Items.Count);
-                Assert.Equal(3, viewer.Items[3].SubItems.Count);
+                viewer.ChangeItemCount(5, 2);
+                Assert.Equal(5, viewer.Items.Count);
+                Assert.Equal(3, viewer.Items[4].SubItems.Count);
                 viewer.ChangeItemCount(1);
                 Assert.Equal("CPU", Assert.Single(viewer.Items.Cast<ListViewItem>()).Text);
 

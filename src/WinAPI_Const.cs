@@ -53,9 +53,9 @@ public class WinAPI_Const
     #region プロパティ
 
     // モジュールハンドル取得
-    static System.Reflection.Module m = System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0];
+    static System.Reflection.Module module = System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0];
     //インスタンスハンドル取得
-    public static readonly System.IntPtr hInstance = Marshal.GetHINSTANCE(m);
+    public static readonly System.IntPtr hInstance = Marshal.GetHINSTANCE(module);
     /// <summary>
     /// Same handle under a second name, taken once from the executing assembly's first module when
     /// the class is first used.

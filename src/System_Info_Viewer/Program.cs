@@ -37,7 +37,7 @@ namespace System_Info_Viewer
                 Application.ThreadException += new ThreadExceptionEventHandler(Application_ThreadException);
 
                 //フォームの作成
-                Form fa = new MainForm();
+                Form mainForm = new MainForm();
 
                 // スタートアップ時非表示にする
                 if (Properties.Settings.Default.StartHide)
@@ -48,7 +48,7 @@ namespace System_Info_Viewer
                 else
                 {
                     // フォームを開く
-                    Application.Run(fa);
+                    Application.Run(mainForm);
                 }
                 // The new process starts only after the message loop returns and the mutex is
                 // released, so it does not see a copy already running.
@@ -65,10 +65,9 @@ namespace System_Info_Viewer
         {
             try
             {
-                DllNotFoundException dllException = new DllNotFoundException();
                 // The exact type is compared, so subclasses of DllNotFoundException are not
                 // treated as fatal.
-                if (e.Exception.GetType() == dllException.GetType())
+                if (e.Exception.GetType() == typeof(DllNotFoundException))
                 {
                     // FatalAppExit ends the process, so the message box below is not reached in
                     // this case.

@@ -59,11 +59,11 @@ public class GetNetAppsInfo
     /// <summary>
     /// リリース日
     /// </summary>
-    public DateTime ReleaseData { get; private set; }
+    public DateTime ReleaseDate { get; private set; }
     /// <summary>
     /// 更新日
     /// </summary>
-    public DateTime UpdateData { get; private set; }
+    public DateTime UpdateDate { get; private set; }
     /// <summary>
     /// サポートサイトのURL
     /// </summary>
@@ -77,13 +77,12 @@ public class GetNetAppsInfo
     /// コンストラクタ
     /// </summary>
     /// <param name="softwareName">ソフトウェア名</param>
-    public GetNetAppsInfo(string softwareName, bool replaceUnderscoreToSpace = true)
+    public GetNetAppsInfo(string softwareName, bool replaceSpaceToUnderscore = true)
     {
         SoftwareName = softwareName;
         // Spaces are turned into underscores because SoftwareName is used as an XML element name,
-        // which cannot contain spaces. The parameter name says the opposite direction; the code
-        // replaces spaces.
-        if (replaceUnderscoreToSpace) SoftwareName = softwareName.Replace(" ", "_");        
+        // which cannot contain spaces.
+        if (replaceSpaceToUnderscore) SoftwareName = softwareName.Replace(" ", "_");        
     }
 
     /// <summary>
@@ -102,12 +101,12 @@ public class GetNetAppsInfo
             //バージョン
             Version = xe?.Element(ELEMENT_VERSION)?.Value;
             //リリース日
-            ReleaseData = StringToDate(
+            ReleaseDate = StringToDate(
                 xe?.Element(ELEMENT_RELEASE_DATE)?.Value,
                 new DateTime(1900, 1, 1)
             );
             //更新日
-            UpdateData = StringToDate(
+            UpdateDate = StringToDate(
                 xe?.Element(ELEMENT_UPDATE_DATE)?.Value,
                 new DateTime(1900, 1, 1)
             );
@@ -189,9 +188,9 @@ public class GetNetAppsInfo
 
         try
         {
-            year = int.Parse(dateString.ToString().Substring(0, 4));
-            month = int.Parse(dateString.ToString().Substring(4, 2));
-            day = int.Parse(dateString.ToString().Substring(6, 2));
+            year = int.Parse(dateString.Substring(0, 4));
+            month = int.Parse(dateString.Substring(4, 2));
+            day = int.Parse(dateString.Substring(6, 2));
             dateTime = new DateTime(year, month, day);
         }
         catch

@@ -104,8 +104,8 @@ namespace System_Info_Viewer
             String newer = new Version(netAppsInfo.Version) > new Version(Application.ProductVersion)
                 ? "新しいバージョンがあります。" : "お使いのバージョンは最新です。";
             MessageBox.Show(String.Format("名称: {0}\r\nバージョン: {1} (現在: {2})\r\nリリース日: {3:yyyy/MM/dd}\r\n更新日: {4:yyyy/MM/dd}\r\nサポートサイト: {5}\r\nVector: {6}\r\n\r\n{7}",
-                                          netAppsInfo.Name, netAppsInfo.Version, Application.ProductVersion, netAppsInfo.ReleaseData,
-                                          netAppsInfo.UpdateData, netAppsInfo.OfficialURL, netAppsInfo.VectorURL, newer),
+                                          netAppsInfo.Name, netAppsInfo.Version, Application.ProductVersion, netAppsInfo.ReleaseDate,
+                                          netAppsInfo.UpdateDate, netAppsInfo.OfficialURL, netAppsInfo.VectorURL, newer),
                             Global.AppName, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 

@@ -53,8 +53,8 @@ namespace System_Info_Viewer.Tests
             info.GetSoftwareInfo();
             Assert.Equal("System Info Viewer", info.Name);
             Assert.Equal("1.1.0", info.Version);
-            Assert.Equal(new DateTime(2026, 8, 1), info.ReleaseData);
-            Assert.Equal(new DateTime(2026, 12, 1), info.UpdateData);
+            Assert.Equal(new DateTime(2026, 8, 1), info.ReleaseDate);
+            Assert.Equal(new DateTime(2026, 12, 1), info.UpdateDate);
             Assert.StartsWith("https://", info.OfficialURL);
             Assert.StartsWith("https://", info.VectorURL);
         }
@@ -65,8 +65,8 @@ namespace System_Info_Viewer.Tests
             body = stubXml.Replace("<release_date>20260801", "<release_date>2026131");
             var info = new GetNetAppsInfo(Global.AppName);
             info.GetSoftwareInfo();
-            Assert.Equal(new DateTime(1900, 1, 1), info.ReleaseData);
-            Assert.Equal(new DateTime(2026, 12, 1), info.UpdateData);
+            Assert.Equal(new DateTime(1900, 1, 1), info.ReleaseDate);
+            Assert.Equal(new DateTime(2026, 12, 1), info.UpdateDate);
 
             body = null;
             Assert.Equal(404, info.GetStatusCode());

@@ -102,7 +102,7 @@ namespace System_Info_Viewer
                 Filter = "テキストファイル (*.txt)|*.txt",
                 DefaultExt = "txt"
             };
-            string strTitile = null;
+            string strTitle = null;
             // Builds a default name like 20240305091502_SystemInformation.txt from the timestamp
             // plus the list's Name with "Info" removed, so "SystemInfo" becomes "System" and
             // "NetworkInfo" becomes "Network".
@@ -112,13 +112,13 @@ namespace System_Info_Viewer
             switch (tabIndex)
             {
                 case 0:
-                    strTitile = "システム情報の保存";
+                    strTitle = "システム情報の保存";
                     break;
                 case 1:
-                    strTitile = "ネットワーク情報の保存";
+                    strTitle = "ネットワーク情報の保存";
                     break;
             }
-            fileDialog.Title = strTitile;
+            fileDialog.Title = strTitle;
             if (fileDialog.ShowDialog() == DialogResult.OK)
             {
                 // StreamWriter with only a path overwrites an existing file and writes UTF-8.
@@ -163,8 +163,8 @@ namespace System_Info_Viewer
             // The unit suffix comes from the owner's CapacityUnit array, indexed by the saved
             // setting. It is fetched again on every tick so that setting changes apply without
             // reopening.
-            memoryUint = ((MainForm)this.Owner).dai.CapacityUnit[(int)Settings.Default.MemoryCapacityUnit];
-            diskUint = ((MainForm)this.Owner).dai.CapacityUnit[(int)Settings.Default.DiskCapacityUnit];
+            memoryUnit = ((MainForm)this.Owner).dai.CapacityUnit[Settings.Default.MemoryCapacityUnit];
+            diskUnit = ((MainForm)this.Owner).dai.CapacityUnit[Settings.Default.DiskCapacityUnit];
             mf = ((MainForm)this.Owner).memoryFreeCapacity;
             mt = ((MainForm)this.Owner).memoryTotalCapacity;
             mu = ((MainForm)this.Owner).memoryUseRate;
@@ -174,13 +174,13 @@ namespace System_Info_Viewer
             cu = ((MainForm)this.Owner).CPUUseRate;
             b = ((MainForm)this.Owner).batteryRemaining;
 
-			MemoryInfo.Items[0].SubItems[1].Text = mf.ToString(formatString) + this.memoryUint;
-            MemoryInfo.Items[1].SubItems[1].Text = mt.ToString(formatString) + this.memoryUint;
+			MemoryInfo.Items[0].SubItems[1].Text = mf.ToString(formatString) + this.memoryUnit;
+            MemoryInfo.Items[1].SubItems[1].Text = mt.ToString(formatString) + this.memoryUnit;
 			// The "F{n}" format uses the DecimalPoint setting as the number of decimals. For
 			// example, a DecimalPoint of 1 turns 42.345 into "42.3%".
 			MemoryInfo.Items[2].SubItems[1].Text = mu.ToString(string.Format("F{0}", Settings.Default.DecimalPoint)) + "%";
-            DiskInfo.Items[0].SubItems[1].Text = df.ToString(formatString) + this.diskUint;
-            DiskInfo.Items[1].SubItems[1].Text = dt.ToString(formatString) + this.diskUint;
+            DiskInfo.Items[0].SubItems[1].Text = df.ToString(formatString) + this.diskUnit;
+            DiskInfo.Items[1].SubItems[1].Text = dt.ToString(formatString) + this.diskUnit;
 			DiskInfo.Items[2].SubItems[1].Text = du.ToString(string.Format("F{0}", Settings.Default.DecimalPoint)) + "%";
 			CPUInfo.Items[4].SubItems[1].Text = cu.ToString(string.Format("F{0}", Settings.Default.DecimalPoint)) + "%";
             if (((MainForm)this.Owner).batteryExists)
@@ -615,7 +615,7 @@ namespace System_Info_Viewer
             }
 
             // The saved tab index must be between 0 and 5, or TabPages[] throws.
-            this.InfoTab.SelectedTab = this.InfoTab.TabPages[(int)Settings.Default.DetailsInformation_OpenShowTab];
+            this.InfoTab.SelectedTab = this.InfoTab.TabPages[Settings.Default.DetailsInformation_OpenShowTab];
 		}
 
         // ListView添字行追加
@@ -645,7 +645,7 @@ namespace System_Info_Viewer
 		}
 
         // WMI日時(yyyyMMddHHmmss)を日時に変換（エラー時は初期値を返す）
-        private DateTime WMI_StringToDateTime(string wmlclass, string wmlinstance)
+        private DateTime WMI_StringToDateTime(string wmiClass, string wmiProperty)
         {
             int year = 0;
             int month = 0;
@@ -657,18 +657,18 @@ namespace System_Info_Viewer
 #pragma warning disable CS0168
             try
             {
-                ManagementClass managementClassOS = new ManagementClass(wmlclass);
+                ManagementClass managementClass = new ManagementClass(wmiClass);
                 // If several instances exist, the last one's value is used. The WMI string begins
                 // yyyyMMddHHmmss, for example "20230415083012.000000+540", and the zone offset
                 // after that is ignored.
-                foreach (ManagementObject managementObject in managementClassOS.GetInstances())
+                foreach (ManagementObject managementObject in managementClass.GetInstances())
                 {
-                    year = int.Parse(managementObject[wmlinstance].ToString().Substring(0, 4));
-                    month = int.Parse(managementObject[wmlinstance].ToString().Substring(4, 2));
-                    day = int.Parse(managementObject[wmlinstance].ToString().Substring(6, 2));
-                    hour = int.Parse(managementObject[wmlinstance].ToString().Substring(8, 2));
-                    minute = int.Parse(managementObject[wmlinstance].ToString().Substring(10, 2));
-                    second = int.Parse(managementObject[wmlinstance].ToString().Substring(12, 2));
+                    year = int.Parse(managementObject[wmiProperty].ToString().Substring(0, 4));
+                    month = int.Parse(managementObject[wmiProperty].ToString().Substring(4, 2));
+                    day = int.Parse(managementObject[wmiProperty].ToString().Substring(6, 2));
+                    hour = int.Parse(managementObject[wmiProperty].ToString().Substring(8, 2));
+                    minute = int.Parse(managementObject[wmiProperty].ToString().Substring(10, 2));
+                    second = int.Parse(managementObject[wmiProperty].ToString().Substring(12, 2));
                 }
                 // If no instance was enumerated, the zeros make this constructor throw, and the
                 // catch returns the 1900-01-01 sentinel.
@@ -719,13 +719,13 @@ namespace System_Info_Viewer
         private ulong mf;
         private ulong mt;
         private double mu;
-        private string memoryUint;
+        private string memoryUnit;
 
         // ディスク情報
         private ulong df;
         private ulong dt;
         private double du;
-        private string diskUint;
+        private string diskUnit;
 
         // CPU使用率
         private double cu;

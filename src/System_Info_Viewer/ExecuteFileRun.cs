@@ -14,13 +14,13 @@ namespace System_Info_Viewer
         /// Each history file is in the common application data folder, with one entry per line.
         /// They are read on Load and appended to after a successful start.
         /// </summary>
-        public readonly static string file1 = Application.CommonAppDataPath + HISTROYFILEPATH_FILEPATH;
-        public readonly static string file2 = Application.CommonAppDataPath + HISTROYFILEPATH_COMMANDLINE;
-        public readonly static string file3 = Application.CommonAppDataPath + HISTROYFILEPATH_CURRENTDIRCTORY;
+        public readonly static string filePathHistoryFile = Application.CommonAppDataPath + HISTORYFILEPATH_FILEPATH;
+        public readonly static string commandLineHistoryFile = Application.CommonAppDataPath + HISTORYFILEPATH_COMMANDLINE;
+        public readonly static string currentDirectoryHistoryFile = Application.CommonAppDataPath + HISTORYFILEPATH_CURRENTDIRECTORY;
 
-        private const string HISTROYFILEPATH_FILEPATH = @"\FilePathHistory.txt";
-        private const string HISTROYFILEPATH_COMMANDLINE = @"\CommandLineHistory.txt";
-        private const string HISTROYFILEPATH_CURRENTDIRCTORY = @"\CurrentDirectoryHistory.txt";
+        private const string HISTORYFILEPATH_FILEPATH = @"\FilePathHistory.txt";
+        private const string HISTORYFILEPATH_COMMANDLINE = @"\CommandLineHistory.txt";
+        private const string HISTORYFILEPATH_CURRENTDIRECTORY = @"\CurrentDirectoryHistory.txt";
 
         private System.ComponentModel.IContainer components = null;
         private Label label1;
@@ -541,9 +541,9 @@ namespace System_Info_Viewer
             Shell32.SHELLEXECUTEINFO shinfo = new Shell32.SHELLEXECUTEINFO() { };
             shinfo.cbSize = Marshal.SizeOf(shinfo);
             shinfo.hwnd = Handle;
-            // Mask value is passed as is. hProcess is read below only after success, so the mask
-            // must keep asking for a process handle.
-            shinfo.fMask = 0x044C;
+            // hProcess is read below only after success, so the mask must keep asking for a
+            // process handle.
+            shinfo.fMask = Shell32.SEE_MASK_INVOKEIDLIST | Shell32.SEE_MASK_NOCLOSEPROCESS | Shell32.SEE_MASK_FLAG_NO_UI;
             shinfo.lpVerb = null;
             shinfo.lpFile = ExecuteFilePath.Text;
             shinfo.lpParameters = CommandLine.Text;
@@ -583,9 +583,9 @@ namespace System_Info_Viewer
 
                 // History is written only after a successful start, so failed or cancelled runs
                 // are not remembered.
-                ListFileItemAdd(file1, ExecuteFilePath);
-                ListFileItemAdd(file2, CommandLine);
-                ListFileItemAdd(file3, CurrentDirectory);
+                ListFileItemAdd(filePathHistoryFile, ExecuteFilePath);
+                ListFileItemAdd(commandLineHistoryFile, CommandLine);
+                ListFileItemAdd(currentDirectoryHistoryFile, CurrentDirectory);
 
                 // The OK button has no DialogResult of its own: under Mono a dialog whose button set
                 // one closes after the click even when the handler sets None again.
@@ -634,19 +634,19 @@ namespace System_Info_Viewer
             WindowsSize.SelectedIndex = 1;
             Priority.SelectedIndex = 3;
 
-            if (File.Exists(file1))
+            if (File.Exists(filePathHistoryFile))
             {
-                ExecuteFilePath.Items.AddRange(File.ReadAllLines(file1));
+                ExecuteFilePath.Items.AddRange(File.ReadAllLines(filePathHistoryFile));
             }
 
-            if (File.Exists(file2))
+            if (File.Exists(commandLineHistoryFile))
             {
-                CommandLine.Items.AddRange(File.ReadAllLines(file2));
+                CommandLine.Items.AddRange(File.ReadAllLines(commandLineHistoryFile));
             }
 
-            if (File.Exists(file3))
+            if (File.Exists(currentDirectoryHistoryFile))
             {
-                CurrentDirectory.Items.AddRange(File.ReadAllLines(file3));
+                CurrentDirectory.Items.AddRange(File.ReadAllLines(currentDirectoryHistoryFile));
             }
         }
 
@@ -656,7 +656,7 @@ namespace System_Info_Viewer
         /// </summary>
         private void ListFileItemAdd(string fileName, ComboBox checkControl)
         {
-            bool Cehck = false;
+            bool found = false;
 
             if (!File.Exists(fileName))
             {
@@ -677,11 +677,11 @@ namespace System_Info_Viewer
                 {
                     if (checkControl.Text == i)
                     {
-                        Cehck = true;
+                        found = true;
                     }
                 }
 
-                if (!Cehck) { File.AppendAllText(fileName, checkControl.Text + Environment.NewLine); }
+                if (!found) { File.AppendAllText(fileName, checkControl.Text + Environment.NewLine); }
             }
         }
     }

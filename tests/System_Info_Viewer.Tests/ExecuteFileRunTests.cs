@@ -15,7 +15,7 @@ namespace System_Info_Viewer.Tests
 
         public ExecuteFileRunTests()
         {
-            foreach (string file in new[] { ExecuteFileRun.file1, ExecuteFileRun.file2, ExecuteFileRun.file3 }) { File.Delete(file); }
+            foreach (string file in new[] { ExecuteFileRun.filePathHistoryFile, ExecuteFileRun.commandLineHistoryFile, ExecuteFileRun.currentDirectoryHistoryFile }) { File.Delete(file); }
             Directory.CreateDirectory(folder);
             dialog.Show();
         }
@@ -50,8 +50,8 @@ namespace System_Info_Viewer.Tests
             Assert.Equal(new[] { "[one]", "[two words]", folder, "5" }, File.ReadAllLines(output));
 
             ClickOK();
-            Assert.Equal(new[] { script }, File.ReadAllLines(ExecuteFileRun.file1));
-            Assert.Equal(new[] { folder }, File.ReadAllLines(ExecuteFileRun.file3));
+            Assert.Equal(new[] { script }, File.ReadAllLines(ExecuteFileRun.filePathHistoryFile));
+            Assert.Equal(new[] { folder }, File.ReadAllLines(ExecuteFileRun.currentDirectoryHistoryFile));
         }
 
         [Fact]
@@ -69,7 +69,7 @@ namespace System_Info_Viewer.Tests
             File.WriteAllText(notExecutable, "");
             dialog.ExecuteFilePath.Text = notExecutable;
             Assert.Equal(new[] { notExecutable + "へのアクセスが拒否されました。" }, ClickOK());
-            Assert.False(File.Exists(ExecuteFileRun.file1));
+            Assert.False(File.Exists(ExecuteFileRun.filePathHistoryFile));
         }
 
         [Fact]
